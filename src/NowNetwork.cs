@@ -39,11 +39,10 @@ public class NowNetwork : MonoBehaviour
                 // in the scene.
                 GameObject.Find("on1").GetComponent<Image>().enabled =
             !GameObject.Find("on1").GetComponent<Image>().enabled;
-
-                    //次の時刻を設定
-                    nextTime += interval;
             }
 
+            //次の時刻を設定
+            nextTime += interval;
         }
 
     }

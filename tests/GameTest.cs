@@ -42,6 +42,8 @@ public abstract class GameTest : IDisposable
 
     protected static float X(string name) => Obj(name).transform.localPosition.x;
 
+    protected static bool Playing(string name) => Obj(name).GetComponent<AudioSource>().isPlaying;
+
     protected static bool[] Flags => FlagManager.Instance.flags;
 
     protected static string Scene => SceneManager.GetActiveScene().name;

@@ -134,23 +134,23 @@ public class JobTests : GameTest
         Assert.Equal(-4500, X("BgmWindow"));
         Assert.Equal(2, Count(printed, "sound se8"));
         Run("press SEmizu.BgmPlay");
-        Assert.True(Obj("Taki_BGM").GetComponent<AudioSource>().isPlaying);
+        Assert.True(Playing("Taki_BGM"));
         Run("press SEmizu.BgmStop");
-        Assert.False(Obj("Taki_BGM").GetComponent<AudioSource>().isPlaying);
+        Assert.False(Playing("Taki_BGM"));
     }
 
     [Fact]
     public void EndingPlaysByFlag149AndReturnsToTitle()
     {
         Run("scene end", "wait 5.9");
-        Assert.True(Obj("EndBGM").GetComponent<AudioSource>().isPlaying);
-        Assert.True(Obj("EndSystem").GetComponent<AudioSource>().isPlaying);
+        Assert.True(Playing("EndBGM"));
+        Assert.True(Playing("EndSystem"));
         Assert.True(Obj("Cover1"));
         Run("wait 0.2");
         Assert.False(Obj("Cover1"));
         Run("flag 149 on", "scene end", "wait 0.1");
-        Assert.False(Obj("EndBGM").GetComponent<AudioSource>().isPlaying);
-        Assert.False(Obj("EndSystem").GetComponent<AudioSource>().isPlaying);
+        Assert.False(Playing("EndBGM"));
+        Assert.False(Playing("EndSystem"));
         Run("press MoveEnd.OnTitle", "wait 2.9");
         AssertBannersHidden();
         Assert.Equal("end", Scene);

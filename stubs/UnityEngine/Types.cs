@@ -120,21 +120,31 @@ namespace UnityEngine
     // Kept as key=value lines in a plain text file, so a save outlives the process.
     public static class PlayerPrefs
     {
+        static string loadedPath;
+        static Dictionary<string, int> values;
+
         public static string path = "PlayerPrefs.txt";
 
-        public static int GetInt(string key) => Read().TryGetValue(key, out var value) ? value : 0;
+        public static int GetInt(string key) => Values().TryGetValue(key, out var value) ? value : 0;
 
         public static void SetInt(string key, int value)
         {
-            var values = Read();
-            values[key] = value;
+            Values()[key] = value;
             File.WriteAllLines(path, values.Select(p => p.Key + "=" + p.Value));
         }
 
-        static Dictionary<string, int> Read() =>
-            File.Exists(path)
-                ? File.ReadAllLines(path).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
-                : new Dictionary<string, int>();
+        // The file is read once for each path it is given.
+        static Dictionary<string, int> Values()
+        {
+            if (loadedPath != path)
+            {
+                values = File.Exists(path)
+                    ? File.ReadAllLines(path).Select(l => l.Split('=')).ToDictionary(p => p[0], p => int.Parse(p[1]))
+                    : new Dictionary<string, int>();
+                loadedPath = path;
+            }
+            return values;
+        }
     }
 
     public static class Time

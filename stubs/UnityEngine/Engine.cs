@@ -12,6 +12,8 @@ namespace UnityEngine
         internal static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<(double due, Action action)> later = new List<(double, Action)>();
         static readonly List<Func<bool>> tweens = new List<Func<bool>>();
+        // Each script's Awake, Start, Update and Invoke targets, looked up once.
+        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static double now;
 
         // Start once, then Update, of each active and enabled MonoBehaviour; then the tweens,
@@ -58,9 +60,11 @@ namespace UnityEngine
         // Unity logs a script's exception and goes on with the frame.
         internal static void Call(Component target, string method)
         {
-            var info = target is MonoBehaviour
-                ? target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null)
-                : null;
+            var key = (target.GetType(), method);
+            if (!methods.TryGetValue(key, out var info))
+                methods[key] = info = target is MonoBehaviour
+                    ? key.Item1.GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null)
+                    : null;
             try
             {
                 info?.Invoke(target, null);

@@ -68,6 +68,18 @@ public class JobTests : GameTest
         Assert.False(Obj("on1").GetComponent<Image>().enabled);
         Run("wait 1");
         Assert.True(Obj("on1").GetComponent<Image>().enabled);
+
+        // Going offline after a spell online blinks once per interval, not on every frame.
+        Run("online", "wait 5", "offline");
+        var image = Obj("on1").GetComponent<Image>();
+        var blinks = 0;
+        for (var frame = 0; frame < 60; frame++)
+        {
+            var shown = image.enabled;
+            Engine.Frame(Host.FrameLength);
+            blinks += image.enabled != shown ? 1 : 0;
+        }
+        Assert.Equal(2, blinks);
     }
 
     [Fact]

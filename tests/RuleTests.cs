@@ -87,20 +87,4 @@ public class RuleTests : GameTest
         Assert.Equal("Escape the Room", Obj("TitleText").GetComponent<Text>().text);
         Assert.Equal(40, Obj("TitleText").GetComponent<Text>().fontSize);
     }
-
-    [Fact]
-    public void GoingOfflineLateStillBlinksOncePerInterval()
-    {
-        Run("scene room1", "wait 5.5", "offline");
-        var image = Obj("on1").GetComponent<Image>();
-        var shown = image.enabled;
-        var blinks = 0;
-        for (var frame = 0; frame < 60; frame++)
-        {
-            Engine.Frame(Host.FrameLength);
-            blinks += image.enabled != shown ? 1 : 0;
-            shown = image.enabled;
-        }
-        Assert.Equal(2, blinks);
-    }
 }

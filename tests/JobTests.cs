@@ -65,13 +65,13 @@ public class JobTests : GameTest
             Assert.False(Flags[0]);
         }
         Run("scene room1", "offline", "wait 0.5");
-        Assert.False(Obj("on1").GetComponent<Image>().enabled);
+        var image = Obj("on1").GetComponent<Image>();
+        Assert.False(image.enabled);
         Run("wait 1");
-        Assert.True(Obj("on1").GetComponent<Image>().enabled);
+        Assert.True(image.enabled);
 
         // Going offline after a spell online blinks once per interval, not on every frame.
         Run("online", "wait 5", "offline");
-        var image = Obj("on1").GetComponent<Image>();
         var blinks = 0;
         for (var frame = 0; frame < 60; frame++)
         {

@@ -23,9 +23,9 @@ public class No57box1Answer : MonoBehaviour {
 	public GameObject PanelRooms;
 
 	void Start (){
-		buttonNumber [0] = 0;
-		buttonNumber [1] = 0;
-		buttonNumber [2] = 0;
+		buttonNumber [0] = NUMBER0;
+		buttonNumber [1] = NUMBER0;
+		buttonNumber [2] = NUMBER0;
 	}
 
 	void Update (){
@@ -54,8 +54,8 @@ public class No57box1Answer : MonoBehaviour {
 	void ChangeButtonNumberL(int buttonNo){
 		buttonNumber[buttonNo] = buttonNumber[buttonNo] + 1;
 		
-		if (buttonNumber[buttonNo] > 9){
-			buttonNumber[buttonNo] = 0;
+		if (buttonNumber[buttonNo] > NUMBER9){
+			buttonNumber[buttonNo] = NUMBER0;
 		}
 		boxButton [buttonNo].GetComponent<Image> ().sprite = boxPicture [buttonNumber [buttonNo]];
 	}
@@ -65,7 +65,7 @@ public class No57box1Answer : MonoBehaviour {
 	/// failure sound.
 	/// </summary>
 	public void AnswerButton() {
-		if (buttonNumber [0] == 5 && buttonNumber [1] == 7 && buttonNumber [2] == 9 && SingletonMonoBehaviour<FlagManager>.Instance.flags [108] == true ) {			
+		if (buttonNumber [0] == NUMBER5 && buttonNumber [1] == NUMBER7 && buttonNumber [2] == NUMBER9 && SingletonMonoBehaviour<FlagManager>.Instance.flags [108] == true ) {			
 			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(4);	
 			STAGE019();
 		} 

@@ -23,11 +23,11 @@ public class No57box2Answer : MonoBehaviour {
 	public GameObject PanelRooms;
 	
 	void Start (){
-		buttonNumber [0] = 0;
-		buttonNumber [1] = 0;
-		buttonNumber [2] = 0;
-		buttonNumber [3] = 0;
-		buttonNumber [4] = 0;
+		buttonNumber [0] = NUMBER0;
+		buttonNumber [1] = NUMBER0;
+		buttonNumber [2] = NUMBER0;
+		buttonNumber [3] = NUMBER0;
+		buttonNumber [4] = NUMBER0;
 	}
 	
 	void Update (){
@@ -66,8 +66,8 @@ public class No57box2Answer : MonoBehaviour {
 	void ChangeButtonNumberL(int buttonNo){
 		buttonNumber[buttonNo] = buttonNumber[buttonNo] + 1;
 		
-		if (buttonNumber[buttonNo] > 9){
-			buttonNumber[buttonNo] = 0;
+		if (buttonNumber[buttonNo] > NUMBER9){
+			buttonNumber[buttonNo] = NUMBER0;
 		}
 		boxButton [buttonNo].GetComponent<Image> ().sprite = boxPicture [buttonNumber [buttonNo]];
 	}
@@ -77,7 +77,7 @@ public class No57box2Answer : MonoBehaviour {
 	/// missing flag, gives failure sound 5.
 	/// </summary>
 	public void AnswerButton() {
-		if (buttonNumber [0] == 6 && buttonNumber [1] == 7 && buttonNumber [2] == 4 && buttonNumber [3] == 5 && buttonNumber [4] == 9 &&  SingletonMonoBehaviour<FlagManager>.Instance.flags [106] == true ) {			
+		if (buttonNumber [0] == NUMBER6 && buttonNumber [1] == NUMBER7 && buttonNumber [2] == NUMBER4 && buttonNumber [3] == NUMBER5 && buttonNumber [4] == NUMBER9 &&  SingletonMonoBehaviour<FlagManager>.Instance.flags [106] == true ) {			
 			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(4);	
 			STAGE063();
 		} 

@@ -23,9 +23,9 @@ public class No57box3Answer : MonoBehaviour {
 	public GameObject PanelRooms;
 	
 	void Start (){
-		buttonNumber [0] = 0;
-		buttonNumber [1] = 0;
-		buttonNumber [2] = 0;
+		buttonNumber [0] = NUMBER0;
+		buttonNumber [1] = NUMBER0;
+		buttonNumber [2] = NUMBER0;
 	}
 	
 	void Update (){
@@ -53,8 +53,8 @@ public class No57box3Answer : MonoBehaviour {
 	void ChangeButtonNumberL(int buttonNo){
 		buttonNumber[buttonNo] = buttonNumber[buttonNo] + 1;
 		
-		if (buttonNumber[buttonNo] > 9){
-			buttonNumber[buttonNo] = 0;
+		if (buttonNumber[buttonNo] > NUMBER9){
+			buttonNumber[buttonNo] = NUMBER0;
 		}
 		boxButton [buttonNo].GetComponent<Image> ().sprite = boxPicture [buttonNumber [buttonNo]];
 	}
@@ -64,7 +64,7 @@ public class No57box3Answer : MonoBehaviour {
 	/// the player goes on from it.
 	/// </summary>
 	public void AnswerButton() {
-		if (buttonNumber [0] == 6 && buttonNumber [1] == 4 && buttonNumber [2] == 3 &&  SingletonMonoBehaviour<FlagManager>.Instance.flags [112] == true ) {			
+		if (buttonNumber [0] == NUMBER6 && buttonNumber [1] == NUMBER4 && buttonNumber [2] == NUMBER3 &&  SingletonMonoBehaviour<FlagManager>.Instance.flags [112] == true ) {			
 			SingletonMonoBehaviour<AudioManager>.Instance.PlaySE(4);	
 			STAGE102();
 		} 
